@@ -47,7 +47,7 @@ namespace Game6
             // one.
             this.mCardList = new List<int>();
             // When Card is null, the list stays empty and SetInfo is skipped, so the labels keep
-            // whatever text they showed before.
+            // whatever text they showed before, and ShowCards hides every slot.
             if (item.Card != null)
             {
                 for (int i = 0; i < item.Card.Length; i++)
@@ -56,6 +56,7 @@ namespace Game6
                 }
                 this.SetInfo();
             }
+            this.ShowCards(this.mCardList);
         }
 
         public void SetHistoryItem(UIGame6HistoryPage.HistoryItem item)
@@ -69,6 +70,7 @@ namespace Game6
                 }
                 this.SetInfo();
             }
+            this.ShowCards(this.mCardList);
         }
 
         private void SetInfo()
