@@ -79,8 +79,8 @@ namespace Game6
             // Each label is a localized caption followed directly by its value, with no separator
             // added here.
             this.mTypeText.text = LMMonoSingleton<LocManager>.GetInstance().GetText(LocKey.KEY_GAME6_HISTORYPAGE_TIPE) + LMMonoSingleton<LocManager>.GetInstance().GetText(LocKey.KEY_GAME6_HISTORY_4Kf);
-            this.mBetText.text = LMMonoSingleton<LocManager>.GetInstance().GetText(LocKey.KEY_GAME6_HISTORYPAGE_BET) + mv.FormatNumber((20181123));
-            this.mScoreText.text = LMMonoSingleton<LocManager>.GetInstance().GetText(LocKey.KEY_GAME6_HISTORYPAGE_SCORE) + mv.FormatNumber((2200));
+            this.mBetText.text = LMMonoSingleton<LocManager>.GetInstance().GetText(LocKey.KEY_GAME6_HISTORYPAGE_BET) + mv.FormatNumber(20181123);
+            this.mScoreText.text = LMMonoSingleton<LocManager>.GetInstance().GetText(LocKey.KEY_GAME6_HISTORYPAGE_SCORE) + mv.FormatNumber(2200);
             this.mDateText.text = LMMonoSingleton<LocManager>.GetInstance().GetText(LocKey.KEY_GAME6_HISTORYPAGE_DATE) + "8102/9/28";
             // Must follow the text assignment, because preferredWidth is measured from the text
             // just set. This widens the player label to fit its content and keeps its current
@@ -145,8 +145,8 @@ namespace Game6
         {
             this.mPlayerText.text = "我dsankdjlsndjksahcxznnfosia";
             this.mTypeText.text = LMMonoSingleton<LocManager>.GetInstance().GetText(LocKey.KEY_GAME6_HISTORYPAGE_TIPE) + LMMonoSingleton<LocManager>.GetInstance().GetText(LocKey.KEY_GAME6_HISTORY_4Kf);
-            this.mBetText.text = LMMonoSingleton<LocManager>.GetInstance().GetText(LocKey.KEY_GAME6_HISTORYPAGE_BET) + mv.FormatNumber((20181123));
-            this.mScoreText.text = LMMonoSingleton<LocManager>.GetInstance().GetText(LocKey.KEY_GAME6_HISTORYPAGE_SCORE) + mv.FormatNumber((2200));
+            this.mBetText.text = LMMonoSingleton<LocManager>.GetInstance().GetText(LocKey.KEY_GAME6_HISTORYPAGE_BET) + mv.FormatNumber(20181123);
+            this.mScoreText.text = LMMonoSingleton<LocManager>.GetInstance().GetText(LocKey.KEY_GAME6_HISTORYPAGE_SCORE) + mv.FormatNumber(2200);
             this.mDateText.text = LMMonoSingleton<LocManager>.GetInstance().GetText(LocKey.KEY_GAME6_HISTORYPAGE_DATE) + "8102/9/28";
             this.mPlayerText.GetComponent<RectTransform>().sizeDelta = new Vector2(this.mPlayerText.preferredWidth, this.mPlayerText.GetComponent<RectTransform>().sizeDelta.y);
         }
