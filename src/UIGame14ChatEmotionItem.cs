@@ -39,16 +39,16 @@ public class UIGame14ChatEmotionItem : MonoBehaviour
      * 设置表情
      * </summary>
      */
-    public void InitEmotion(FenbeNex.ChatEmojItem ChatEmojItem, Sprite[] EmotionItems)
+    public void InitEmotion(FenbeNex.ChatEmojItem chatEmojItem, Sprite[] emotionSprites)
     {
-        string spriteName = ChatEmojItem.mEmojName;
-        Sprite EmotionItem = null;
-        for (int i = 0; i < EmotionItems.Length; i++)
+        string spriteName = chatEmojItem.mEmojName;
+        Sprite emotionSprite = null;
+        for (int i = 0; i < emotionSprites.Length; i++)
         {
             // Matching is by exact, case-sensitive sprite name; the first match wins.
-            if (EmotionItems[i].name == spriteName)
+            if (emotionSprites[i].name == spriteName)
             {
-                EmotionItem = EmotionItems[i];
+                emotionSprite = emotionSprites[i];
                 break;
             }
         }
@@ -57,9 +57,9 @@ public class UIGame14ChatEmotionItem : MonoBehaviour
         // while the image keeps its previous sprite.
         mSpriteName = spriteName;
 
-        if (EmotionItem != null)
+        if (emotionSprite != null)
         {
-            mIconImage.sprite = EmotionItem;
+            mIconImage.sprite = emotionSprite;
         }
 
         
@@ -76,24 +76,24 @@ public class UIGame14ChatEmotionItem : MonoBehaviour
         mItemButton.onClick.RemoveListener(OnButtonIconClick);
     }
 
-    public void SetEmotion(FenbeNex.ChatEmojItem FenbeNex_ChatEmojItem, Sprite[] EmotionItems)
+    public void SetEmotion(FenbeNex.ChatEmojItem chatEmojItem, Sprite[] emotionSprites)
     {
-        string spriteName = FenbeNex_ChatEmojItem.mEmojName;
-        Sprite EmotionItem = null;
-        for (int i = 0; i < EmotionItems.Length; i++)
+        string spriteName = chatEmojItem.mEmojName;
+        Sprite emotionSprite = null;
+        for (int i = 0; i < emotionSprites.Length; i++)
         {
-            if (EmotionItems[i].name == spriteName)
+            if (emotionSprites[i].name == spriteName)
             {
-                EmotionItem = EmotionItems[i];
+                emotionSprite = emotionSprites[i];
                 break;
             }
         }
 
         mSpriteName = spriteName;
 
-        if (EmotionItem != null)
+        if (emotionSprite != null)
         {
-            mIconImage.sprite = EmotionItem;
+            mIconImage.sprite = emotionSprite;
         }
 
 
